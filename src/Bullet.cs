@@ -14,7 +14,7 @@ public class Bullet : MonoBehaviour {
         if (hitCollider.gameObject.tag == "Robot") {
             // SendMessage reaches only this bullet's own components. The robot's root object is
             // passed, so damage targets the whole robot, not the part that was hit.
-            SendMessage("Damage_The_Object", (hitCollider.gameObject.transform.root).gameObject);
+            SendMessage("Damage_The_Object", hitCollider.gameObject.transform.root.gameObject);
             // ParticleHit must hold at least one element.
             Instantiate(ParticleHit[0], hit.point, Quaternion.identity);
         } else if (hitCollider.gameObject.tag == "RobotHead") {
